@@ -77,7 +77,7 @@ public class AdMobOnPause : MonoBehaviour
     private void HandleEventHandler(object sender, System.EventArgs e)
     {
         interstitial.Destroy();
-        interstitial.LoadAd(request);
+        RequestInterstitial();
     }
 
     void Update()

@@ -1,4 +1,4 @@
-// Stand-in for the Google Mobile Ads plugin: every ad loads at once and is closed as soon as it is shown.
+// Stand-in for the Google Mobile Ads plugin: an ad loads at once, unless destroyed, and is closed as soon as it is shown.
 using System;
 
 namespace GoogleMobileAds.Api;
@@ -59,8 +59,8 @@ public class InterstitialAd
 
     public void LoadAd(AdRequest request)
     {
-        loaded = true;
-        Console.WriteLine("interstitial " + adUnitId + " loaded");
+        loaded = adUnitId != null;
+        if (loaded) Console.WriteLine("interstitial " + adUnitId + " loaded");
     }
 
     public bool IsLoaded()
@@ -77,5 +77,6 @@ public class InterstitialAd
     public void Destroy()
     {
         loaded = false;
+        adUnitId = null;
     }
 }

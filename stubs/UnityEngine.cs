@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members the scripts call.
+// Stand-in for the Unity engine.
 namespace UnityEngine;
 
 public class Object

@@ -31,7 +31,7 @@ public class Tests
         Assert.Equal("", Updates(manager, 60));
         Assert.Equal("Request inter\ninterstitial unexpected_platform loaded\nbanner YOUR_BANNER_AD_UNIT_ID loaded\n", Updates(manager, 1));
         Assert.Equal("", Updates(manager, 9));
-        Assert.Equal("inter can be shown\ninter loaded\ninterstitial unexpected_platform shown\ninterstitial unexpected_platform loaded\n", Updates(manager, 1));
+        Assert.Equal("inter can be shown\ninter loaded\ninterstitial unexpected_platform shown\nRequest inter\ninterstitial unexpected_platform loaded\n", Updates(manager, 1));
         Assert.Equal("", Updates(manager, 1000).Replace("inter can be shown\n", ""));
     }
 
