@@ -53,7 +53,7 @@ public class AdMobOnPause : MonoBehaviour
 
         // Create an interstitial.
         interstitial = new InterstitialAd(adUnitId);
-        interstitial.OnAdClosed += HandleEventHandler;
+        interstitial.OnAdClosed += HandleOnAdClosed;
         // Create an empty ad request.
         request = new AdRequest.Builder().Build();
         // Load the interstitial with the request.
@@ -74,7 +74,7 @@ public class AdMobOnPause : MonoBehaviour
 
     }
 
-    private void HandleEventHandler(object sender, System.EventArgs e)
+    private void HandleOnAdClosed(object sender, System.EventArgs e)
     {
         interstitial.Destroy();
         RequestInterstitial();
